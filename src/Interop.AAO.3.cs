@@ -134,6 +134,12 @@ namespace Interop.AAO
     public delegate void _IAAO_Events_AAOEventDriverSampleInfoEventHandler([In, MarshalAs(UnmanagedType.IDispatch)] object pDriverSampleObject);
 
     [ComVisible(false)]
+    public delegate void _IAAO_Events_AAOEventDriverSyncMsgEventHandler([In, ComAliasName("Interop.AAO.AAO_ENUM_DRIVERSYNCMSG")] AAO_ENUM_DRIVERSYNCMSG msg, [In, MarshalAs(UnmanagedType.Struct)] object param);
+
+    [ComVisible(false)]
+    public delegate void _IAAO_Events_AAOEventHardwareProfileEventHandler([In, MarshalAs(UnmanagedType.Struct)] object hwp);
+
+    [ComVisible(false)]
     public delegate void _IAAO_Events_AAOEventInsertBatchEventHandler([MarshalAs(UnmanagedType.IDispatch)] object pdispInsertBatch);
 
     [ComVisible(false)]
@@ -143,19 +149,43 @@ namespace Interop.AAO
     public delegate void _IAAO_Events_AAOEventMSAcquisitionStatusEventHandler([MarshalAs(UnmanagedType.IDispatch)] object pdispMSAcquisitionStatus);
 
     [ComVisible(false)]
+    public delegate void _IAAO_Events_AAOEventMSErrorMsgEventHandler([In, MarshalAs(UnmanagedType.BStr)] string errMsg);
+
+    [ComVisible(false)]
+    public delegate void _IAAO_Events_AAOEventMSScanDataEventHandler([In, ComAliasName("Interop.AAO.AAO_ENUM_MSSCANDATAEVENT")] AAO_ENUM_MSSCANDATAEVENT MSScanDataEvent, [In, MarshalAs(UnmanagedType.Struct)] object methodDuration, [In, MarshalAs(UnmanagedType.Struct)] object elapsedTime, [In, MarshalAs(UnmanagedType.Struct)] object tic, [In, MarshalAs(UnmanagedType.Struct)] object numBytesWritten, [In, MarshalAs(UnmanagedType.Struct)] object scanData);
+
+    [ComVisible(false)]
     public delegate void _IAAO_Events_AAOEventMSSourceIDEventHandler([In] short MSSourceID);
+
+    [ComVisible(false)]
+    public delegate void _IAAO_Events_AAOEventMSTicEventHandler([In, ComAliasName("Interop.AAO.AAO_ENUM_MSTICEVENT")] AAO_ENUM_MSTICEVENT MSTicEvent, [In, MarshalAs(UnmanagedType.Struct)] object methodDuration, [In, MarshalAs(UnmanagedType.Struct)] object elapsedTime, [In, MarshalAs(UnmanagedType.Struct)] object tic);
 
     [ComVisible(false)]
     public delegate void _IAAO_Events_AAOEventManualSyncEventHandler([MarshalAs(UnmanagedType.IDispatch)] object pdispManualSync);
 
     [ComVisible(false)]
+    public delegate void _IAAO_Events_AAOEventMethodInfo2EventHandler([In, MarshalAs(UnmanagedType.BStr)] string methodFilename, [In, MarshalAs(UnmanagedType.Struct)] object methodData, [In, MarshalAs(UnmanagedType.Struct)] object hiddenMethodData);
+
+    [ComVisible(false)]
+    public delegate void _IAAO_Events_AAOEventMethodInfoEventHandler([In, MarshalAs(UnmanagedType.BStr)] string methodFilename, [In, MarshalAs(UnmanagedType.Struct)] object methodData);
+
+    [ComVisible(false)]
+    public delegate void _IAAO_Events_AAOEventMethodRequestedEventHandler([In] int methodRequested, [In, MarshalAs(UnmanagedType.BStr)] string methodName);
+
+    [ComVisible(false)]
     public delegate void _IAAO_Events_AAOEventMoveBatchEventHandler([MarshalAs(UnmanagedType.IDispatch)] object pdispMoveBatch);
+
+    [ComVisible(false)]
+    public delegate void _IAAO_Events_AAOEventProjectChangeEventHandler([In, MarshalAs(UnmanagedType.BStr)] string projectName);
 
     [ComVisible(false)]
     public delegate void _IAAO_Events_AAOEventQueueSnapshotEventHandler([MarshalAs(UnmanagedType.IDispatch)] object pdispQueueSnapshot);
 
     [ComVisible(false)]
     public delegate void _IAAO_Events_AAOEventQueueStatusEventHandler([MarshalAs(UnmanagedType.IDispatch)] object pdispQServerState);
+
+    [ComVisible(false)]
+    public delegate void _IAAO_Events_AAOEventRawMSStatusEventHandler([In, MarshalAs(UnmanagedType.Struct)] object rawStatus);
 
     [ComVisible(false)]
     public delegate void _IAAO_Events_AAOEventSampleChangeStatusEventHandler([MarshalAs(UnmanagedType.IDispatch)] object pdispChangeStatus);
@@ -168,6 +198,9 @@ namespace Interop.AAO
 
     [ComVisible(false)]
     public delegate void _IAAO_Events_AAOEventStartTimeCountEventHandler([MarshalAs(UnmanagedType.IDispatch)] object pdispStartTimeCount);
+
+    [ComVisible(false)]
+    public delegate void _IAAO_Events_AAOEventVendorConfigDataEventHandler([In, MarshalAs(UnmanagedType.Struct)] object configData);
 
     /// <summary>
     /// Each code is written out explicitly, so inserting a new member does not shift the existing

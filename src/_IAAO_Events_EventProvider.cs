@@ -562,5 +562,26 @@ namespace Interop.AAO
             Finalize();
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// Unadvises every listed sink and releases the connection point, as RemoveSink does after
+        /// its last sink. C# cannot call a destructor, so Dispose calls this method by name.
+        /// </summary>
+        public void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_IAAO_Events_SinkHelper sink in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+        }
     }
 }
