@@ -8,7 +8,7 @@ namespace Interop.AAO
     ///Provides an interface that is used by client applications to acquire data. This interface is used for the multiplex model.
     ///</summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("36447D0C-B388-4917-908B-3BAEFF5FAA39")]
     public interface IAAO_AcquireEx
     {
@@ -18,7 +18,7 @@ namespace Interop.AAO
         ///</summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(65)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         void DeleteBatchFromQueue(
                     [In()][MarshalAs(UnmanagedType.BStr)] string Handle, 
                     [In()][MarshalAs(UnmanagedType.BStr)] string guid, 
@@ -30,7 +30,7 @@ namespace Interop.AAO
     ///Provides an interface that is used by client applications to acquire data. This interface is used for the multiplex model.
     ///</summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("E59F5499-832E-43FC-A217-9CFFE51E6AAD")]
     public interface IAAO_AcquireMpx
     {
@@ -39,7 +39,7 @@ namespace Interop.AAO
         ///Starts an acquisition session. Call this method before client apps acquire sample and /or trigger data.
         ///</summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(65)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispIdAttribute(1)]
         void ConnectToQueue(
                     [In()][MarshalAs(UnmanagedType.BStr)] string Handle, 
@@ -51,7 +51,7 @@ namespace Interop.AAO
         ///Retrieves the sample number and acquisition method descriptions that the current sample is using. Also returns the sample information and acquisition method for the next sample.
         ///</summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(65)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispIdAttribute(2)]
         void GetSampleCurrentAndNextAM(
                     [In()][MarshalAs(UnmanagedType.BStr)] string Handle, 
@@ -70,7 +70,7 @@ namespace Interop.AAO
         ///Retrieves the sample number and acquisition method description that the current sample is using. Also returns the sample information and acquisition method for the next sample.
         ///</summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(65)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispIdAttribute(3)]
         void GetSampleCurrentAndNextVM(
                     [In()][MarshalAs(UnmanagedType.BStr)] string Handle, 
@@ -92,7 +92,7 @@ namespace Interop.AAO
     ///This interface should be used in "Data Only Analyst1 mode".
     ///</summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("B043CB6F-3542-492A-973E-51E74D132D49")]
     public interface IAAO_AnalystDataSubscribe
     {
@@ -117,7 +117,7 @@ namespace Interop.AAO
     ///Exposes a single method that indicates whether you have a valid license for the Analyst Software.
     ///</summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("84600BA5-2F6D-4425-81AD-08C887674453")]
     public interface IAAO_AnalystLicense
     {
@@ -136,7 +136,7 @@ namespace Interop.AAO
     ///Because scheduling functions are dependent on setting or reading a number of parameters, you must use this interface to ensure that the streams are synchronized.
     ///</summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("45024064-D97A-4829-8717-2CBDF33745DB")]
     public interface IAAO_DeviceSync
     {
@@ -162,7 +162,7 @@ namespace Interop.AAO
     ///Provides an interface that instructs the instrument data system to change device parameter settings.
     ///</summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("DDDC1EC3-EC0E-4E04-A9F9-0F62C8371C59")]
     public interface IAAO_MassSpecControl
     {
