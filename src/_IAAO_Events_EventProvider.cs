@@ -37,12 +37,10 @@ namespace Interop.AAO
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
             Guid eventsId = new Guid("5f8c2836-5779-40ed-8ff2-898bda0b7f34");
             // A failing HRESULT, for example when the container has no connection point for this
             // id, surfaces as a COM exception through interop.
-            m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out connectionPoint);
-            m_ConnectionPoint = connectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out m_ConnectionPoint);
             // The list is recreated here rather than in the constructor, so it stays null until
             // the first subscription.
             m_aEventSinkHelpers = new ArrayList();
@@ -62,12 +60,10 @@ namespace Interop.AAO
                 Init();
             }
             _IAAO_Events_SinkHelper sink = new _IAAO_Events_SinkHelper();
-            int cookie = 0;
             // If Advise throws, the exception propagates and the caller never adds the sink to the
             // list.
-            m_ConnectionPoint.Advise(sink, out cookie);
             // The cookie is kept on the sink because Unadvise needs it later in RemoveSink.
-            sink.m_dwCookie = cookie;
+            m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
             return sink;
         }
 
